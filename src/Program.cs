@@ -1,3 +1,5 @@
+#:package NLog@6.2.2
+#:include *.cs
 using System;
 using brirelio.DataTransfer.Client;
 using brirelio.DataTransfer.MessagesCacheFactory;
