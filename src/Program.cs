@@ -10,10 +10,10 @@ class Program
 {
     private static void Main(string[] args)
     {
-        var Logger = LogHelper.GetNLogger();
+        var logger = LogHelper.GetNLogger();
         var client = new ReliableTransferClient(brirelio.Next.Net.IP.IPHelper.GetLocalAddressIPv4(), 50537,
-            new ConditionalMessagesCacheFactory().CreateCache(Logger),
-            Logger, "N/A");
+            new ConditionalMessagesCacheFactory().CreateCache(logger),
+            logger, "N/A");
         // Both handlers are attached before Start so that any connection change the running client
         // raises is reported.
         client.NetworkConnectedEvent += (o, e) => ConsoleHelper.WriteLineInColor("Network is back", ConsoleColor.Red);
